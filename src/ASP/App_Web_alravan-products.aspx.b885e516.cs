@@ -7,7 +7,6 @@ namespace ASP {
     using System.Runtime.CompilerServices;
     using System.Web;
     using System.Web.DynamicData;
-    using System.Web.HtmlControls;
     using System.Web.Profile;
     using System.Web.Security;
     using System.Web.SessionState;
