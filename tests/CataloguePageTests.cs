@@ -67,13 +67,15 @@ namespace AlravanMVP.Tests
         [Fact]
         public async Task AnonymousVisitorSeesTopLevelProductsFourToARow()
         {
-            PutProducts("Cables", "Switches", "Sockets", "Lighting", "Breakers");
+            PutProducts("Cables", "Switches", "Sockets", "Lighting", "Circuit breakers");
             Sql("INSERT INTO Products (ParentId, Product, DisplayImage, PageLink) SELECT ProductId, 'Child', '~/Images/Child.svg', 'Child.aspx' FROM Products WHERE Product = 'Cables'");
 
             string html = await GetPage();
 
-            Assert.Equal(new[] { "Cables", "Switches", "Sockets", "Lighting", "Breakers" }.Select(n => n + ".aspx|../../Images/" + n + ".svg|" + n),
+            Assert.Equal(new[] { "Cables", "Switches", "Sockets", "Lighting", "Circuit breakers" }.Select(n => n + ".aspx|../../Images/" + n + ".svg|" + n),
                 Products(html));
+            Assert.All(Regex.Matches(html, "<img alt=\"Northwind Labels\"[^>]*>"),
+                img => Assert.Matches("^<img(\\s+[\\w-]+=(\"[^\"]*\"|'[^']*'))*\\s*/>$", img.Value));
             string firstRow = html.Substring(0, html.IndexOf("<br />"));
             Assert.Equal(4, Products(firstRow).Length);
         }

@@ -73,12 +73,12 @@ namespace ASP {
             // 1, value 1, and so on.
             @__ctrl = new System.Web.UI.DataBoundLiteralControl(5, 4);
             @__ctrl.TemplateControl = this;
-            // The link target and image source sit in single-quoted attributes, so bound text is
-            // inserted between the quotes as is.
+            // The link target and the image paths sit in single-quoted attributes; the link is
+            // inserted between the quotes as is, the image paths HTML-encoded.
             @__ctrl.SetStaticString(0, "\r\n          <li><a href=\'");
             @__ctrl.SetStaticString(1, "\'> \r\n          <img alt=\"Northwind Labels\" id=\"Imgbanner\"  src=\'");
-            @__ctrl.SetStaticString(2, "\' ");
-            @__ctrl.SetStaticString(3, "  width=\"210px\" height=\"150px\"/>\r\n                    <div><span>Vie" +
+            @__ctrl.SetStaticString(2, "\' data-image=\'");
+            @__ctrl.SetStaticString(3, "\'  width=\"210px\" height=\"150px\"/>\r\n                    <div><span>Vie" +
                     "w Product Details</span></div>\r\n               </a>\r\n               <p>");
             @__ctrl.SetStaticString(4, "</p>\r\n         </li>\r\n        ");
             @__ctrl.DataBinding += this.@__DataBind__control3;
@@ -98,11 +98,11 @@ namespace ASP {
             @__ctrl.SetDataBoundString(0, System.Convert.ToString(this.Eval("PageLink"), System.Globalization.CultureInfo.CurrentCulture));
             // DisplayImage must be a string or null, or the cast throws; the resolved path becomes
             // the img src.
-            @__ctrl.SetDataBoundString(1, System.Convert.ToString(this.Page.ResolveClientUrl(((string)(this.Eval("DisplayImage"))))
-                        , System.Globalization.CultureInfo.CurrentCulture));
-            // The raw DisplayImage is written again into the open space after the src attribute,
+            @__ctrl.SetDataBoundString(1, System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(this.Page.ResolveClientUrl(((string)(this.Eval("DisplayImage"))))
+                        , System.Globalization.CultureInfo.CurrentCulture)));
+            // DisplayImage is written again, encoded, into the data-image attribute after src,
             // before the fixed width and height.
-            @__ctrl.SetDataBoundString(2, System.Convert.ToString(this.Eval("DisplayImage"), System.Globalization.CultureInfo.CurrentCulture));
+            @__ctrl.SetDataBoundString(2, System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(this.Eval("DisplayImage"), System.Globalization.CultureInfo.CurrentCulture)));
             // The product name fills the paragraph under the picture.
             @__ctrl.SetDataBoundString(3, System.Convert.ToString(this.Eval("Product"), System.Globalization.CultureInfo.CurrentCulture));
         }
