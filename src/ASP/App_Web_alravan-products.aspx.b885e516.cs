@@ -122,9 +122,7 @@ namespace ASP {
             this.@dtlistProduct = @__ctrl;
             @__ctrl.TemplateControl = this;
             @__ctrl.ApplyStyleSheetSkin(this);
-            System.Web.UI.ITemplate __tmp_ctrl_itemtemplate;
-            __tmp_ctrl_itemtemplate = new System.Web.UI.CompiledTemplateBuilder(this.@__BuildControl__control2);
-            @__ctrl.ItemTemplate = ((System.Web.UI.ITemplate)(__tmp_ctrl_itemtemplate));
+            @__ctrl.ItemTemplate = new System.Web.UI.CompiledTemplateBuilder(this.@__BuildControl__control2);
             @__ctrl.ID = "dtlistProduct";
             // Four columns filled left to right; Flow layout emits no table, so the items sit
             // inside the surrounding list markup.
